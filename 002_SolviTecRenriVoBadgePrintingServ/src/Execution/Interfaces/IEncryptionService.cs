@@ -1,0 +1,7 @@
+namespace SolviTec.RenriVo.BadgePrinting.Service.Execution.Interfaces
+{
+    public interface IEncryptionService
+    {
+        string GenerateKey();
+    }
+}

@@ -1,0 +1,6 @@
+namespace SolviTec.RenriVo.BadgePrinting.Service.Execution.Interfaces
+{
+    public interface IServiceManagerService
+    {
+    }
+}
