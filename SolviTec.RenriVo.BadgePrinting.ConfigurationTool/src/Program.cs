@@ -22,14 +22,14 @@ namespace SolviTec.RenriVo.BadgePrinting.ConfigurationTool
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            IContainer service = BuildApplication();
+            IContainer container = BuildApplication();
 
             // GetCommandLineArgs includes the executable path as its first element, so "install"
             // is matched against every argument and must appear as an exact, case-sensitive token.
             string[] args = Environment.GetCommandLineArgs();
             if (args.Contains("install"))
             {
-                IConfigurationManagementService configurationManagementService = service.Resolve<IConfigurationManagementService>();
+                IConfigurationManagementService configurationManagementService = container.Resolve<IConfigurationManagementService>();
                 // An existing configuration file is left untouched, so running install again never
                 // replaces a key already issued.
                 if (!configurationManagementService.HasConfigurationFile())
@@ -42,7 +42,7 @@ namespace SolviTec.RenriVo.BadgePrinting.ConfigurationTool
             }
             else
             {
-                Application.Run(service.Resolve<IMainForm>().GetForm());
+                Application.Run(container.Resolve<IMainForm>().GetForm());
             }
         }
 
@@ -58,8 +58,7 @@ namespace SolviTec.RenriVo.BadgePrinting.ConfigurationTool
             builder.RegisterType<EncryptionService>().As<IEncryptionService>().SingleInstance();
             builder.RegisterModule<AutofacLoggingModule>();
 
-            var container = builder.Build();
-            return container;
+            return builder.Build();
         }
     }
 }
