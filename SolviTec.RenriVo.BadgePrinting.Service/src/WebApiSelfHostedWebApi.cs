@@ -3,9 +3,7 @@ using log4net;
 using System;
 
 namespace SolviTec.RenriVo.BadgePrinting.Service.WebApiHost
-
 {
-
     using BadgePrinting.Service.WebApi;
     using Microsoft.Owin.Hosting;
 
@@ -30,8 +28,6 @@ namespace SolviTec.RenriVo.BadgePrinting.Service.WebApiHost
 
         public void StopWebApi()
         {
-            
-
             if (currentWebApp != null)
             {
                 // Clearing the field before Dispose means a second stop call finds null and does
